@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using SolroRel.Command.ModuleCmd;
+using SolroRel.Command.ValveCmd;
+using SolroRel.Parameter;
+using SolroRel.Sensor;
+
+namespace SolroRel.PilotFlowScheme.Model
+{
+	/// <summary>
+	/// Horizontal placement slot, ordered left to right.
+	/// </summary>
+	public enum PositionEnum { Left, Middle, Right};     
+}
