@@ -35,7 +35,7 @@ namespace SolroRel.PilotFlowScheme.Model
             {
                 Lines.Add(new LineStruct()
                 {
-                    Start = this.PortsDic[2].Position,
+                    Start = this.PortsDic[0].Position,
                     End = this.PortsDic[1].Position
                 });
             }
@@ -44,7 +44,7 @@ namespace SolroRel.PilotFlowScheme.Model
                 Lines.Add(new LineStruct()
                 {
                     Start = this.PortsDic[1].Position,
-                    End = this.PortsDic[2].Position
+                    End = this.PortsDic[0].Position
                 });
             }
             return Lines;

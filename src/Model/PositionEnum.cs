@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using SolroRel.Command.ModuleCmd;
-using SolroRel.Command.ValveCmd;
 using SolroRel.Parameter;
-using SolroRel.Sensor;
 
 namespace SolroRel.PilotFlowScheme.Model
 {
