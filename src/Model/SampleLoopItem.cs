@@ -21,14 +21,14 @@ namespace SolroRel.PilotFlowScheme.Model
             _role = role;
             PortsDic.Add((int)SampleLoopPortEnum.In, new PortItem((int)SampleLoopPortEnum.In, new Point(26, 40), PortTypeEnum.In));
             PortsDic.Add((int)SampleLoopPortEnum.Out, new PortItem((int)SampleLoopPortEnum.Out, new Point(111, 60), PortTypeEnum.Out));
-            // X1, X5 and the other roles line up with the injection valve positions, 124 to 125
-            // units apart.
+            // X1, X5 and the other roles line up with the injection valve positions, each loop 16
+            // units left of the valve placed for the same role.
             if (role == BusinessRoleEnum.X1)
                 Location = new Point(316, 165);
             else if (role == BusinessRoleEnum.X5)
                 Location = new Point(564, 165);
             else
-                Location = new Point(435, 165);
+                Location = new Point(441, 165);
         }
 
         /// <summary>

@@ -156,8 +156,8 @@ namespace SolroRel.PilotFlowScheme.Views
         private void UpdateTubeName()
         {
             // Builds the same rack, column, row code as the constructor, from the three selected
-            // values.
-            tubeName.Text = casseteCb.SelectedValue.ToString() + lineCb.SelectedValue + rowCb.SelectedValue;
+            // values. One not selected yet adds nothing, and tubeTo_Click sends the partial code.
+            tubeName.Text = Convert.ToString(casseteCb.SelectedValue) + lineCb.SelectedValue + rowCb.SelectedValue;
         }
 
         void lineCb_SelectionChanged(object sender, SelectionChangedEventArgs e)
