@@ -14,10 +14,10 @@ namespace SolroRel.PilotFlowScheme.Device
         /// <summary>
         /// The given command key is stored unchanged; every instance shows the same tooltip.
         /// </summary>
-        public Channal3Valve(CommandKeyEnum role)
+        public Channal3Valve(CommandKeyEnum cmd)
         {
             InitializeComponent();
-            _cmd = role;
+            _cmd = cmd;
             this.ToolTip = "3ChannalValve";
             this.Cursor = Cursors.Hand;
         }

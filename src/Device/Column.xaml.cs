@@ -17,10 +17,10 @@ namespace SolroRel.PilotFlowScheme.Device
         /// Fixed connection points in control coordinates, exposed as Point1 and Point2.
         /// </summary>
         Point _p1 = new Point() { X = 1, Y = 43 }, _p2 = new Point() { X = 268, Y = 41 };
-        public Column(CommandKeyEnum role)
+        public Column(CommandKeyEnum cmd)
         {
             InitializeComponent();
-            _cmd = role;
+            _cmd = cmd;
             // Read after InitializeComponent, so these hold the XAML sizes, or NaN when none is
             // set.
             _defaultWidth = Width;

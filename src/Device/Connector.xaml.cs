@@ -12,10 +12,10 @@ namespace SolroRel.PilotFlowScheme.Device
     public partial class Connector : UserControl,ICommandKey
     {
         CommandKeyEnum _cmd;
-        public Connector(CommandKeyEnum role)
+        public Connector(CommandKeyEnum cmd)
         {
             InitializeComponent();
-            // The command is always GradientValve, whatever role is passed in.
+            // The command is always GradientValve, whatever command is passed in.
             _cmd = CommandKeyEnum.GradientValve;
             this.ToolTip = "Gradient";
             this.Cursor = Cursors.Hand;

@@ -11,7 +11,7 @@ namespace SolroRel.PilotFlowScheme.Device
     /// </summary>
     public partial class Mixer : UserControl,ICommandKey
     {
-        public Mixer(CommandKeyEnum role)
+        public Mixer(CommandKeyEnum cmd)
         {
             InitializeComponent();
             this.Cursor = Cursors.Hand;

@@ -13,13 +13,13 @@ namespace SolroRel.PilotFlowScheme.Device
         CommandKeyEnum _cmd;
 
         /// <summary>
-        /// The role passed in is kept unchanged and returned by Command; the hand cursor marks the
-        /// valve as clickable.
+        /// The command passed in is kept unchanged and returned by Command; the hand cursor marks
+        /// the valve as clickable.
         /// </summary>
-        public Valve(CommandKeyEnum role)
+        public Valve(CommandKeyEnum cmd)
         {
             this.InitializeComponent();
-            _cmd = role;
+            _cmd = cmd;
             this.Cursor = Cursors.Hand;
             this.ToolTip = "ColumnPositionValve";
         }

@@ -11,12 +11,12 @@ namespace SolroRel.PilotFlowScheme.Device
     {
         private CommandKeyEnum _cmd;
         /// <summary>
-        /// Role is only stored as the command key; the hand cursor marks the symbol as clickable.
+        /// The command key is only stored; the hand cursor marks the symbol as clickable.
         /// </summary>
-        public FractionCollector(CommandKeyEnum role)
+        public FractionCollector(CommandKeyEnum cmd)
         {
             InitializeComponent();
-            _cmd = role;
+            _cmd = cmd;
             this.Cursor = Cursors.Hand;
             this.ToolTip = "FractionCollector";
         }

@@ -20,10 +20,10 @@ namespace SolroRel.PilotFlowScheme.Device
         /// </summary>
         private Point _p = new Point { X = 50, Y = 25 };
 
-        public OutletCollector(CommandKeyEnum role)
+        public OutletCollector(CommandKeyEnum cmd)
         {
             InitializeComponent();
-            _cmd = role;
+            _cmd = cmd;
             this.Cursor = Cursors.Hand;
             this.ToolTip = "Outlet";
         }
