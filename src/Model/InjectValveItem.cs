@@ -48,29 +48,29 @@ namespace SolroRel.PilotFlowScheme.Model
         /// </summary>
         public override List<LineStruct> GetLinesData(object param)
         {
-            string line = param.ToString();
+            string position = param.ToString();
             List<LineStruct> lineList = new List<LineStruct>();
             // StandbyA and StandbyB draw the same path, as do InjectPosition and InjectPosition1.
-            if (line == InjectValvePositionEnum.StandbyA.ToString() || line == InjectValvePositionEnum.StandbyB.ToString())
+            if (position == InjectValvePositionEnum.StandbyA.ToString() || position == InjectValvePositionEnum.StandbyB.ToString())
             {
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X4].Position, End = PortsDic[(int)InjectValvePortEnum.X0].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X5].Position, End = PortsDic[(int)InjectValvePortEnum.X6].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X1].Position, End = PortsDic[(int)InjectValvePortEnum.X2].Position });
             }
-            else if (line == InjectValvePositionEnum.InjectPosition.ToString() || line == InjectValvePositionEnum.InjectPosition1.ToString())
+            else if (position == InjectValvePositionEnum.InjectPosition.ToString() || position == InjectValvePositionEnum.InjectPosition1.ToString())
             {
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X5].Position, End = PortsDic[(int)InjectValvePortEnum.X0].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X1].Position, End = PortsDic[(int)InjectValvePortEnum.X6].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X3].Position, End = PortsDic[(int)InjectValvePortEnum.X2].Position });
             }
-            else if (line == InjectValvePositionEnum.BackInject.ToString())
+            else if (position == InjectValvePositionEnum.BackInject.ToString())
             {
                 // BackInject joins X3 to the centre and X5 to X4.
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X3].Position, End = PortsDic[(int)InjectValvePortEnum.X0].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X5].Position, End = PortsDic[(int)InjectValvePortEnum.X4].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X1].Position, End = PortsDic[(int)InjectValvePortEnum.X6].Position });
             }
-            else if (line == InjectValvePositionEnum.UpMove.ToString())
+            else if (position == InjectValvePositionEnum.UpMove.ToString())
             {
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X1].Position, End = PortsDic[(int)InjectValvePortEnum.X0].Position });
                 lineList.Add(new LineStruct { Start = PortsDic[(int)InjectValvePortEnum.X3].Position, End = PortsDic[(int)InjectValvePortEnum.X2].Position });
