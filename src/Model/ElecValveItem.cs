@@ -18,7 +18,7 @@ namespace SolroRel.PilotFlowScheme.Model
         {
             _role = role;
             // Port keys are cast from ElecValvePortEnum, and GetLinesData also looks ports up by
-            // plain numbers 1 and 2, so those must match In1 and In2.
+            // the digit in the position text, so those must match In1 and In2.
             PortsDic.Add((int)ElecValvePortEnum.In1, new PortItem((int)ElecValvePortEnum.In1, new Point(11.5, 33.5), PortTypeEnum.In));
             PortsDic.Add((int)ElecValvePortEnum.In2, new PortItem((int)ElecValvePortEnum.In2, new Point(38.5, 33.5), PortTypeEnum.In));
             PortsDic.Add((int)ElecValvePortEnum.Out, new PortItem((int)ElecValvePortEnum.Out, new Point(25.5, 9.5), PortTypeEnum.Out));
@@ -79,7 +79,7 @@ namespace SolroRel.PilotFlowScheme.Model
                 // digit, e.g. "A1" selects port 2.
                 int portNumber;// In
                 if (param.ToString().Contains("Buff"))
-                    portNumber = 1;
+                    portNumber = (int)ElecValvePortEnum.In1;
                 else
                 {
                     portNumber = Convert.ToInt32(param.ToString().Substring(1, 1)) + 1;
@@ -90,7 +90,7 @@ namespace SolroRel.PilotFlowScheme.Model
             else
             {
                 // OUT ,In1, In2
-                int portNumber = param.ToString() == "Out1" ? 2 : 1;
+                int portNumber = param.ToString() == "Out1" ? (int)ElecValvePortEnum.In2 : (int)ElecValvePortEnum.In1;
                 // Here the line runs from Out to an inlet, reversed from the branches above;
                 // exactly "Out1" selects port 2 and anything else port 1.
                 line.Start = PortsDic[(int)ElecValvePortEnum.Out].Position;
