@@ -27,8 +27,7 @@ namespace SolroRel.PilotFlowScheme.Model
         {
             // Location becomes the left and top margin, so alignment must stay Left/Top for it to
             // act as a position.
-            WasteBottle D = new WasteBottle() { Margin = new Thickness() { Left = this.Location.X, Top = this.Location.Y }, HorizontalAlignment = HorizontalAlignment.Left, VerticalAlignment = VerticalAlignment.Top };
-            return D;
+            return new WasteBottle() { Margin = new Thickness() { Left = this.Location.X, Top = this.Location.Y }, HorizontalAlignment = HorizontalAlignment.Left, VerticalAlignment = VerticalAlignment.Top };
         }
     }
 
